@@ -1,0 +1,2975 @@
+using System;
+using System.Windows.Forms;
+using System.Diagnostics;
+using System.Threading;
+using System.Drawing.Imaging;
+using System.Drawing;
+using System.Management;
+using System.Text;
+
+namespace ObvoVik
+{
+    public partial class MainForm : Form
+    {
+        // Nur einen Thread laufen lassen
+        static Thread hauptThread;
+
+        private Stopwatch timezeit;
+        private Stopwatch timezeit2;
+        private Stopwatch timezeit3;
+        private int DCnumber;
+        private int DCnumber2;
+        private int umrechnung1;
+        private int umrechnung2;
+        private int umrechnung3;
+        private int umrechnung4;
+        private int umrechnung5;
+        private int umrechnung6;
+        private int umrechnung7;
+        private int umrechnung8;
+        private double zeit1;
+        private double zeit2;
+        private double zeit3;
+        private double zeit4;
+        private double zeit5;
+        private double zeit6;
+        private double zeit7;
+        private double zeit8;
+        private double zeit9;
+        private double zeit10;
+        private double zeit11;
+        private double zeit12;
+        private double zeit13;
+        private double zeit14;
+        private double zeit15;
+        private double zeit16;
+        private object thisLock = new object();
+        private int ThreadCount = Environment.ProcessorCount;
+
+        public MainForm()
+        {
+            this.InitializeComponent();
+            // Stopuhr initialisieren
+            timezeit = new Stopwatch();
+            timezeit2 = new Stopwatch();
+            timezeit3 = new Stopwatch();
+        }
+
+        delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Label label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text); // label = für dein form label1
+        private void SetLabelAndToolStripMenuItemFromThread(Label label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text) // label = für dein form label1
+        {
+            if (label.InvokeRequired)
+            {
+                SetLabelAndToolStripMenuItemFromThreadCallback d = new SetLabelAndToolStripMenuItemFromThreadCallback(SetLabelAndToolStripMenuItemFromThread);
+                Invoke(d, new object[] { label, item1, item2, text }); // label = für dein label1
+            }
+            else
+            {
+                label.Text = text;  // text für label1
+                item1.Enabled = true;
+                item2.Enabled = true;
+            }
+        }
+
+        delegate void SetLabelFromThreadCallback(Label label, string text); // label = für dein form label1
+        private void SetLabelFromThread(Label label, string text) // label = für dein form label1
+        {
+            if (label.InvokeRequired)
+            {
+                SetLabelFromThreadCallback d = new SetLabelFromThreadCallback(SetLabelFromThread);
+                Invoke(d, new object[] { label, text }); // label = für dein label1
+            }
+            else
+            {
+                label.Text = text;  // text für label1
+            }
+        }
+
+        /// <summary>
+        /// Programm-Start
+        /// </summary>
+        public void CPU1_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC009);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double a1 = Convert.ToDouble(label23.Text);
+                double HB1 = umrechnung1 / (a1 / CountThreads);
+                CPU1_S_Score.Text = Convert.ToString(Math.Round(HB1, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double ergebnis = test;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit9, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.CPU1_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void CPU1_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC001);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double a1 = Convert.ToDouble(label23.Text);
+                    double HB1 = umrechnung1 / (a1 / CountThreads);
+                    CPU1_M_Score.Text = Convert.ToString(Math.Round(HB1, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double ergebnis = test;
+                double ergebnis2 = test1;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.CPU2_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void CPU2_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC010);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung2 / (b / CountThreads);
+                CPU2_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test2 = Convert.ToDouble(CPU2_S_Score.Text);
+                double ergebnis = test + test2;
+                double ergebnis2 = test1;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.CPU2_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void CPU2_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC002);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung2 / (b / CountThreads);
+                    CPU2_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test2 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_S_Score.Text);
+                double ergebnis = test + test3;
+                double ergebnis2 = test1 + test2;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.CACHE_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void CACHE_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC011);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung3 / (b / CountThreads);
+                CACHE_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double ergebnis = test + test1 + test4;
+                double ergebnis2 = test2 + test3;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.CACHE_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void CACHE_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC003);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung3 / (b / CountThreads);
+                    CACHE_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double ergebnis = test + test1 + test4;
+                double ergebnis2 = test2 + test3 + test5;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.PI_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void PI_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC012);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung4 / (b / CountThreads);
+                PI_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test6 = Convert.ToDouble(PI_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test6;
+                double ergebnis2 = test2 + test3 + test5;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.PI_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void PI_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC004);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung4 / (b / CountThreads);
+                    PI_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7;
+                double ergebnis2 = test2 + test3 + test5 + test6;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.SIN_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void SIN_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC013);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung5 / (b / CountThreads);
+                SIN_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9;
+                double ergebnis2 = test2 + test3 + test5 + test6;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.SIN_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void SIN_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC005);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung5 / (b / CountThreads);
+                    SIN_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.TAN_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void TAN_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC014);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung6 / (b / CountThreads);
+                TAN_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double test11 = Convert.ToDouble(TAN_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9 + test11;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.TAN_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void TAN_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC006);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung6 / (b / CountThreads);
+                    TAN_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test10 = Convert.ToDouble(TAN_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double test11 = Convert.ToDouble(TAN_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9 + test11;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.COS_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void COS_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC015);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung7 / (b / CountThreads);
+                COS_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test10 = Convert.ToDouble(TAN_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double test11 = Convert.ToDouble(TAN_S_Score.Text);
+                double test13 = Convert.ToDouble(COS_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.COS_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void COS_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC007);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung7 / (b / CountThreads);
+                    COS_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test10 = Convert.ToDouble(TAN_M_Score.Text);
+                double test12 = Convert.ToDouble(COS_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double test11 = Convert.ToDouble(TAN_S_Score.Text);
+                double test13 = Convert.ToDouble(COS_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.MEM_S);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void MEM_S()
+        {
+            try
+            {
+                // Threadanzahl
+                int CountThreads = 1;
+                // Thread-Array
+                Thread[] arr = new Thread[CountThreads];
+                // Threads erstellen
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a] = new Thread(DC016);
+                    }
+                    catch { }
+                }
+                // Threads starten
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    try
+                    {
+                        arr[a].Start();
+                    }
+                    catch { }
+                }
+                // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                for (int a = 0; a < CountThreads; a++)
+                {
+                    arr[a].Join();
+                }
+                // Speicher freigeben
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                double b = Convert.ToDouble(label23.Text);
+                double HB = umrechnung8 / b;
+                MEM_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                //Prozentanzeige wieder auf Null
+                try
+                {
+                    zahl1.Text = "0";
+                }
+                catch { }
+                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
+                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
+                double test6 = Convert.ToDouble(PI_M_Score.Text);
+                double test8 = Convert.ToDouble(SIN_M_Score.Text);
+                double test10 = Convert.ToDouble(TAN_M_Score.Text);
+                double test12 = Convert.ToDouble(COS_M_Score.Text);
+                double test = Convert.ToDouble(CPU1_S_Score.Text);
+                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
+                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
+                double test7 = Convert.ToDouble(PI_S_Score.Text);
+                double test9 = Convert.ToDouble(SIN_S_Score.Text);
+                double test11 = Convert.ToDouble(TAN_S_Score.Text);
+                double test13 = Convert.ToDouble(COS_S_Score.Text);
+                double test14 = Convert.ToDouble(MEM_S_Score.Text);
+                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13 + test14;
+                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
+                if (ThreadCount > 1)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                }
+                else if (ThreadCount < 2)
+                {
+                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                }
+            }
+            catch (Exception)
+            {
+            }
+            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
+                + " s");
+            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            hauptThread = new Thread(this.MEM_M);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void MEM_M()
+        {
+            if (ThreadCount > 1)
+            {
+                try
+                {
+                    // Threadanzahl
+                    int CountThreads = ThreadCount;
+                    // Thread-Array
+                    Thread[] arr = new Thread[CountThreads];
+                    // Threads erstellen
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a] = new Thread(DC008);
+                        }
+                        catch { }
+                    }
+                    // Threads starten
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        try
+                        {
+                            arr[a].Start();
+                        }
+                        catch { }
+                    }
+                    // Threads aufeinander warten lassen, wenn einer mal länger als der Andere braucht
+                    for (int a = 0; a < CountThreads; a++)
+                    {
+                        arr[a].Join();
+                    }
+                    // Speicher freigeben
+                    GC.Collect();
+                    GC.WaitForPendingFinalizers();
+                    double b = Convert.ToDouble(label23.Text);
+                    double HB = umrechnung8 / (b / CountThreads);
+                    MEM_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    //Prozentanzeige wieder auf Null
+                    try
+                    {
+                        zahl1.Text = "0";
+                    }
+                    catch { }
+                }
+                catch (Exception)
+                {
+                }
+            }
+            hauptThread = new Thread(this.Finish);  // Neuen Thread erstellen
+            hauptThread.Start(); // Neuen Thread starten
+        }
+
+        public void Finish()
+        {
+            try
+            {
+                if (ThreadCount > 0)
+                {
+                    double test1 = Convert.ToDouble(CPU1_M_Score.Text);
+                    double test2 = Convert.ToDouble(CPU2_M_Score.Text);
+                    double test3 = Convert.ToDouble(CACHE_M_Score.Text);
+                    double test4 = Convert.ToDouble(PI_M_Score.Text);
+                    double test5 = Convert.ToDouble(SIN_M_Score.Text);
+                    double test6 = Convert.ToDouble(TAN_M_Score.Text);
+                    double test7 = Convert.ToDouble(COS_M_Score.Text);
+                    double test8 = Convert.ToDouble(MEM_M_Score.Text);
+                    double test9 = Convert.ToDouble(CPU1_S_Score.Text);
+                    double test10 = Convert.ToDouble(CPU2_S_Score.Text);
+                    double test11 = Convert.ToDouble(CACHE_S_Score.Text);
+                    double test12 = Convert.ToDouble(PI_S_Score.Text);
+                    double test13 = Convert.ToDouble(SIN_S_Score.Text);
+                    double test14 = Convert.ToDouble(TAN_S_Score.Text);
+                    double test15 = Convert.ToDouble(COS_S_Score.Text);
+                    double test16 = Convert.ToDouble(MEM_S_Score.Text);
+
+                    double ergebnis3 = test9 + test10 + test11 + test12 + test13 + test14 + test15 + test16;
+                    double ergebnis1 = test1 + test2 + test3 + test4 + test5 + test6 + test7 + test8;
+
+                    if (ThreadCount > 1)
+                    {
+                        single_erg.Text = Convert.ToString(Math.Round(ergebnis3, 0));
+                        multi_erg.Text = Convert.ToString(Math.Round(ergebnis1, 0));
+                    }
+                    else if (ThreadCount < 2)
+                    {
+                        single_erg.Text = Convert.ToString(Math.Round(ergebnis3, 0));
+                    }
+
+                    total_erg.Text = Convert.ToString(Math.Round(ergebnis3 + ergebnis1, 0));
+
+                    label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
+                    + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s");
+
+                    timezeit3.Stop();
+
+                    label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+                    stopToolStripMenuItem1.Visible = false;
+                    sTARTToolStripMenuItems.Enabled = true;
+                    screenshotToolStripMenuItem.Enabled = true;
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        public void DC001()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int zahl = 0;
+                int zahl2 = 150000;
+                int t = zahl;
+                for (int times = zahl; times < zahl2; )
+                {
+                    times++;
+                    t -= times;
+                    t += times;
+                    t *= times;
+                    t /= times;
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit1 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    CPU1_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CPU1_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC002()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+            
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                // Zähler starten
+                Stopwatch stopwatch = Stopwatch.StartNew();
+
+                int zahl = 0;
+                while (zahl < 3000000)
+                {
+                    zahl += 1;
+                }
+                //Stopuhr
+                stopwatch.Stop();
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit2 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    CPU2_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CPU2_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC003()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int matrixSize = 40;
+
+                double[,] a = new double[matrixSize, matrixSize];
+                double[,] b = new double[matrixSize, matrixSize];
+                double[,] c = new double[matrixSize, matrixSize];
+
+                for (int x = 0; x < matrixSize; x++)
+                    for (int y = 0; y < matrixSize; y++)
+                    {
+                        a[x, y] = x + y;
+                        b[x, y] = x - y;
+                    }
+
+                for (int z = 0; z < matrixSize; z++)
+                    for (int y = 0; y < matrixSize; y++)
+                        for (int x = 0; x < matrixSize; x++)
+                            c[z, y] = a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y];
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit3 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    CACHE_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CACHE_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC004()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+            
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+
+                // Initial Value
+                double pi = 1.0;
+                bool operation = true;
+                double maxpi2 = 600000 * (1 + g);
+                double maxpi = maxpi2;
+                double wert12 = 0;
+                //Leibnitz
+                double quote = (maxpi);
+                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < quote; i2 += 3)
+                {
+                    if (operation)
+                        pi -= 1 / i2;
+                    else
+                        pi += 1 / i2;
+                    operation = !operation;
+                }
+                wert12 = pi * 4;
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit4 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    PI_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (PI_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC005()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 200;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Sin((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit5 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    SIN_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (SIN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC006()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 200;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Tan((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit6 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    TAN_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (TAN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC007()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 175;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Cos((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit7 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    COS_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (COS_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC008()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            string appendText = "";
+            for (int q = 0; q < 500; q++)
+            {
+                appendText += "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+            }
+            StringBuilder sb = new StringBuilder();
+            for (int z = 0; z < DCnumber2; z++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                //Wie oft in String speichern
+                int nzahl = 500;
+                sb.Length = 0;
+                for (int i = 0; i < nzahl; i++)
+                {
+                    //type:= String     
+                    sb.Append(appendText);
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit8 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber2 * ThreadCount);
+                    MEM_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (MEM_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC009()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int zahl = 0;
+                int zahl2 = 150000;
+                int t = zahl;
+                for (int times = zahl; times < zahl2; )
+                {
+                    times++;
+                    t -= times;
+                    t += times;
+                    t *= times;
+                    t /= times;
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit9 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    CPU1_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CPU1_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC010()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                // Zähler starten
+                Stopwatch stopwatch = Stopwatch.StartNew();
+
+                int zahl = 0;
+                while (zahl < 3000000)
+                {
+                    zahl += 1;
+                }
+                //Stopuhr
+                stopwatch.Stop();
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit10 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    CPU2_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CPU2_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC011()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int matrixSize = 40;
+
+                double[,] a = new double[matrixSize, matrixSize];
+                double[,] b = new double[matrixSize, matrixSize];
+                double[,] c = new double[matrixSize, matrixSize];
+
+                for (int x = 0; x < matrixSize; x++)
+                    for (int y = 0; y < matrixSize; y++)
+                    {
+                        a[x, y] = x + y;
+                        b[x, y] = x - y;
+                    }
+
+                for (int z = 0; z < matrixSize; z++)
+                    for (int y = 0; y < matrixSize; y++)
+                        for (int x = 0; x < matrixSize; x++)
+                            c[z, y] = a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y]
+                                        * a[z, x] * b[x, y];
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit11 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    CACHE_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (CACHE_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC012()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+            
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+
+                // Initial Value
+                double pi = 1.0;
+                bool operation = true;
+                double maxpi2 = 600000 * (1 + g);
+                double maxpi = maxpi2;
+                double wert12 = 0;
+                //Leibnitz
+                double quote = (maxpi);
+                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < quote; i2 += 3)
+                {
+                    if (operation)
+                        pi -= 1 / i2;
+                    else
+                        pi += 1 / i2;
+                    operation = !operation;
+                }
+                wert12 = pi * 4;
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit12 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    PI_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (PI_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC013()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 200;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Sin((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit13 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    SIN_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (SIN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC014()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 200;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Tan((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit14 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    TAN_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (TAN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC015()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            for (int g = 0; g < DCnumber; g++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                int cW = 175;
+                int c1 = cW;
+                int r1 = cW;
+                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                for (int x = 0; x < c1; x++)
+                {
+                    for (int y = 0; y < r1; y++)
+                    {
+                        if (Math.Cos((x * y / 30)) > 0)
+                        {
+                            black.Dispose();
+                        }
+                    }
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit15 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    COS_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (COS_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        public void DC016()
+        {
+            //Uhr zurückstellen
+            timezeit.Reset();
+            timezeit2.Reset();
+            //Uhr starten
+            timezeit.Start();
+
+            string appendText = "";
+            for (int q = 0; q < 500; q++)
+            {
+                appendText += "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+            }
+            StringBuilder sb = new StringBuilder();
+            for (int z = 0; z < DCnumber2; z++)
+            {
+                //Laufzeit wird gemessen
+                timezeit2.Start();
+
+                //Wie oft in String speichern
+                int nzahl = 500;
+                sb.Length = 0;
+                for (int i = 0; i < nzahl; i++)
+                {
+                    //type:= String     
+                    sb.Append(appendText);
+                }
+
+                //Stopuhr
+                timezeit2.Stop();
+
+                //Laufzeit aus
+                zeit16 = timezeit2.Elapsed.TotalSeconds;
+
+
+                lock (this.thisLock)
+                {
+                    double zahl1337 = Convert.ToDouble(zahl1.Text);
+                    double gesamt1 = zahl1337 + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
+                    double wert1 = (gesamt1 * 100) / (DCnumber2);
+                    MEM_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    if (MEM_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
+                    {
+                        sTARTToolStripMenuItems.Enabled = true;
+                        sTARTToolStripMenuItems.Text = "Benchmark";
+                        label2.Text = " ";
+                        label9.Text = " ";
+                        label14.Text = " ";
+                        CPU1_M_Score.Text = "0";
+                        CPU2_M_Score.Text = "0";
+                        CACHE_M_Score.Text = "0";
+                        PI_M_Score.Text = "0";
+                        SIN_M_Score.Text = "0";
+                        TAN_M_Score.Text = "0";
+                        COS_M_Score.Text = "0";
+                        MEM_M_Score.Text = "0";
+
+                        CPU1_S_Score.Text = "0";
+                        CPU2_S_Score.Text = "0";
+                        CACHE_S_Score.Text = "0";
+                        PI_S_Score.Text = "0";
+                        SIN_S_Score.Text = "0";
+                        TAN_S_Score.Text = "0";
+                        COS_S_Score.Text = "0";
+                        MEM_S_Score.Text = "0";
+
+                        total_erg.Text = "0";
+                        single_erg.Text = "0";
+                        multi_erg.Text = "0";
+                        this.Text = "BelnoRel CPU-Mark";
+                    }
+                }
+            }
+            //Stopuhr
+            timezeit.Stop();
+
+            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            //Speicher freigeben
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        // Screenshot-Funktion
+        private void screenshotToolStripMenuItem_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+                Bitmap bm = new Bitmap(this.Width, this.Height);
+                this.DrawToBitmap(bm, new Rectangle(0, 0, this.Width, this.Height));
+
+                SaveFileDialog xDialog = new SaveFileDialog();
+                xDialog.Filter = "PNG (*.png*) |*.png";
+
+                if (xDialog.ShowDialog() == DialogResult.OK)
+                {
+                    bm.Save(xDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+
+                    MessageBox.Show("Screenshot wurde erfolgreich gespeichert!");
+                }
+            }
+            catch
+            {
+                MessageBox.Show("Ein Fehler ist aufgetreten!");
+            }
+        }
+
+        // Reset
+        private void sTARTToolStripMenuItems_Click_1(object sender, EventArgs e)
+        {
+            try
+            {
+                if (sTARTToolStripMenuItems.Text == "Reset")
+                {
+                    stopToolStripMenuItem1.Visible = false;
+                    screenshotToolStripMenuItem.Enabled = false;
+                    linkLabel1.Enabled = true;
+                    sTARTToolStripMenuItems.Text = "Benchmark";
+                    label2.Text = " ";
+                    label9.Text = " ";
+                    label14.Text = " ";
+                    CPU1_M_Score.Text = "0";
+                    CPU2_M_Score.Text = "0";
+                    CACHE_M_Score.Text = "0";
+                    PI_M_Score.Text = "0";
+                    SIN_M_Score.Text = "0";
+                    TAN_M_Score.Text = "0";
+                    COS_M_Score.Text = "0";
+                    MEM_M_Score.Text = "0";
+
+                    CPU1_S_Score.Text = "0";
+                    CPU2_S_Score.Text = "0";
+                    CACHE_S_Score.Text = "0";
+                    PI_S_Score.Text = "0";
+                    SIN_S_Score.Text = "0";
+                    TAN_S_Score.Text = "0";
+                    COS_S_Score.Text = "0";
+                    MEM_S_Score.Text = "0";
+
+                    total_erg.Text = "0";
+                    single_erg.Text = "0";
+                    multi_erg.Text = "0";
+                    this.Text = "BelnoRel CPU-Mark";
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Start Website
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            System.Diagnostics.Process.Start("http://benchmark-home.example/Mr.HCPU-Mark.html");
+        }
+
+        public static string OS()
+        {
+            try
+            {
+                var searcher = new ManagementObjectSearcher(
+                   new ManagementScope(),
+                   new ObjectQuery("select * from Win32_OperatingSystem"));
+                var infos = searcher.Get();
+                foreach (var info in infos)
+                {
+                    return info["Caption"].ToString();
+                }
+                return null;
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        public static string OSBIT()
+        {
+            try
+            {
+                var searcher = new ManagementObjectSearcher(
+                   new ManagementScope(),
+                   new ObjectQuery("select * from Win32_OperatingSystem"));
+                var infos = searcher.Get();
+                foreach (var info in infos)
+                {
+                    return info["OSArchitecture"].ToString();
+                }
+                return null;
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        public static string Cores()
+        {
+            try
+            {
+                var searcher = new ManagementObjectSearcher(
+                   new ManagementScope(),
+                   new ObjectQuery("select * from Win32_Processor"));
+                var infos = searcher.Get();
+                foreach (var info in infos)
+                {
+                    return info["NumberOfCores"].ToString();
+                }
+                return null;
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        public static string Threads()
+        {
+            try
+            {
+                var searcher = new ManagementObjectSearcher(
+                   new ManagementScope(),
+                   new ObjectQuery("select * from Win32_Processor"));
+                var infos = searcher.Get();
+                foreach (var info in infos)
+                {
+                    return info["NumberOfLogicalProcessors"].ToString();
+                }
+                return null;
+            }
+            catch (System.Exception)
+            {
+                return null;
+            }
+        }
+
+        // Beim Start des Programms
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            screenshotToolStripMenuItem.Enabled = false;
+            stopToolStripMenuItem1.Visible = false;
+            //Prüfe Betriebssystem und Bit  
+            textBox1.Text = OS() + " " + OSBIT();
+            //Prüfe CPU
+            Microsoft.Win32.RegistryKey key1;
+            key1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
+            string name = key1.GetValue("ProcessorNameString").ToString();
+            textBox2.Text = name;
+            Microsoft.Win32.RegistryKey key2;
+            key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
+            string speed = key2.GetValue("~MHz").ToString();
+            textBox5.Text = speed + " Mhz";
+            //Prüfe CPUCores
+            textBox3.Text = Cores();
+            //Prüfe CPUThreads
+            textBox4.Text = Threads();
+        }
+
+        // Start Benchmark
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (sTARTToolStripMenuItems.Text == "Benchmark")
+                {
+                    //Uhr zurückstellen
+                    timezeit3.Reset();
+                    //Uhr starten
+                    timezeit3.Start();
+
+                    stopToolStripMenuItem1.Visible = true;
+                    label2.Text = "Fast";
+                    linkLabel1.Enabled = false;
+                    sTARTToolStripMenuItems.Enabled = false;
+                    sTARTToolStripMenuItems.Text = "Reset";
+                    zahl1.Text = "0";
+                    umrechnung1 = 800;
+                    umrechnung2 = 800;
+                    umrechnung3 = 625;
+                    umrechnung4 = 625;
+                    umrechnung5 = 800;
+                    umrechnung6 = 800;
+                    umrechnung7 = 800;
+                    umrechnung8 = 600;
+                    int zahl2 = 1000;
+                    DCnumber = zahl2;
+                    DCnumber2 = zahl2/5;
+                    hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
+                    hauptThread.Start(); //Neuen Thread starten
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Start Benchmark
+        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (sTARTToolStripMenuItems.Text == "Benchmark")
+                {
+                    //Uhr zurückstellen
+                    timezeit3.Reset();
+                    //Uhr starten
+                    timezeit3.Start();
+
+                    stopToolStripMenuItem1.Visible = true;
+                    label2.Text = "Standard";
+                    linkLabel1.Enabled = false;
+                    sTARTToolStripMenuItems.Enabled = false;
+                    sTARTToolStripMenuItems.Text = "Reset";
+                    zahl1.Text = "0";
+                    umrechnung1 = 750;
+                    umrechnung2 = 750;
+                    umrechnung3 = 525;
+                    umrechnung4 = 525;
+                    umrechnung5 = 750;
+                    umrechnung6 = 750;
+                    umrechnung7 = 750;
+                    umrechnung8 = 500;
+                    int zahl2 = 5000;
+                    DCnumber = zahl2;
+                    DCnumber2 = zahl2 / 5;
+                    hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
+                    hauptThread.Start(); //Neuen Thread starten
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Start Benchmark
+        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (sTARTToolStripMenuItems.Text == "Benchmark")
+                {
+                    //Uhr zurückstellen
+                    timezeit3.Reset();
+                    //Uhr starten
+                    timezeit3.Start();
+
+                    stopToolStripMenuItem1.Visible = true;
+                    label2.Text = "Slow";
+                    linkLabel1.Enabled = false;
+                    sTARTToolStripMenuItems.Enabled = false;
+                    sTARTToolStripMenuItems.Text = "Reset";
+                    zahl1.Text = "0";
+                    umrechnung1 = 700;
+                    umrechnung2 = 700;
+                    umrechnung3 = 425;
+                    umrechnung4 = 425;
+                    umrechnung5 = 700;
+                    umrechnung6 = 700;
+                    umrechnung7 = 700;
+                    umrechnung8 = 400;
+                    int zahl2 = 11500;
+                    DCnumber = zahl2;
+                    DCnumber2 = zahl2 / 5;
+                    hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
+                    hauptThread.Start(); //Neuen Thread starten
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Start Benchmark
+        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (sTARTToolStripMenuItems.Text == "Benchmark")
+                {
+                    //Uhr zurückstellen
+                    timezeit3.Reset();
+                    //Uhr starten
+                    timezeit3.Start();
+
+                    stopToolStripMenuItem1.Visible = true;
+                    label2.Text = "Very Slow";
+                    linkLabel1.Enabled = false;
+                    sTARTToolStripMenuItems.Enabled = false;
+                    sTARTToolStripMenuItems.Text = "Reset";
+                    zahl1.Text = "0";
+                    umrechnung1 = 650;
+                    umrechnung2 = 650;
+                    umrechnung3 = 325;
+                    umrechnung4 = 325;
+                    umrechnung5 = 650;
+                    umrechnung6 = 650;
+                    umrechnung7 = 650;
+                    umrechnung8 = 300;
+                    int zahl2 = 55000;
+                    DCnumber = zahl2;
+                    DCnumber2 = zahl2 / 5;
+                    hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
+                    hauptThread.Start(); //Neuen Thread starten
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        // Stop Benchmark
+        private void stopToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                hauptThread.Abort();
+                stopToolStripMenuItem1.Visible = false;
+                sTARTToolStripMenuItems.Text = "Wait please...";
+            }
+            catch
+            {
+            }
+        }
+    }
+}
