@@ -55,8 +55,8 @@ namespace ObvoVik
             timezeit3 = new Stopwatch();
         }
 
-        delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Label label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text); // label = für dein form label1
-        private void SetLabelAndToolStripMenuItemFromThread(Label label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text) // label = für dein form label1
+        delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Control label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text); // label = für dein form label1
+        private void SetLabelAndToolStripMenuItemFromThread(Control label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text) // label = für dein form label1
         {
             if (label.InvokeRequired)
             {
@@ -71,8 +71,8 @@ namespace ObvoVik
             }
         }
 
-        delegate void SetLabelFromThreadCallback(Label label, string text); // label = für dein form label1
-        private void SetLabelFromThread(Label label, string text) // label = für dein form label1
+        delegate void SetLabelFromThreadCallback(Control label, string text); // label = für dein form label1
+        private void SetLabelFromThread(Control label, string text) // label = für dein form label1
         {
             if (label.InvokeRequired)
             {
@@ -124,30 +124,30 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double a1 = Convert.ToDouble(label23.Text);
                 double HB1 = umrechnung1 / (a1 / CountThreads);
-                CPU1_S_Score.Text = Convert.ToString(Math.Round(HB1, 1));
+                SetLabelFromThread(CPU1_S_Score, Convert.ToString(Math.Round(HB1, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test = Convert.ToDouble(CPU1_S_Score.Text);
                 double ergebnis = test;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
 
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit9, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit9, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.CPU1_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -190,11 +190,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double a1 = Convert.ToDouble(label23.Text);
                     double HB1 = umrechnung1 / (a1 / CountThreads);
-                    CPU1_M_Score.Text = Convert.ToString(Math.Round(HB1, 1));
+                    SetLabelFromThread(CPU1_M_Score, Convert.ToString(Math.Round(HB1, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -207,16 +207,16 @@ namespace ObvoVik
                 double ergebnis2 = test1;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.CPU2_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -257,11 +257,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung2 / (b / CountThreads);
-                CPU2_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(CPU2_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test1 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -271,19 +271,19 @@ namespace ObvoVik
                 double ergebnis2 = test1;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.CPU2_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -326,11 +326,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung2 / (b / CountThreads);
-                    CPU2_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(CPU2_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -345,16 +345,16 @@ namespace ObvoVik
                 double ergebnis2 = test1 + test2;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.CACHE_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -395,11 +395,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung3 / (b / CountThreads);
-                CACHE_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(CACHE_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -411,19 +411,19 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.CACHE_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -466,11 +466,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung3 / (b / CountThreads);
-                    CACHE_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(CACHE_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -487,16 +487,16 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.PI_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -537,11 +537,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung4 / (b / CountThreads);
-                PI_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(PI_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -555,19 +555,19 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.PI_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -610,11 +610,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung4 / (b / CountThreads);
-                    PI_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(PI_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -633,16 +633,16 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.SIN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -683,11 +683,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung5 / (b / CountThreads);
-                SIN_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(SIN_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -703,19 +703,19 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.SIN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -758,11 +758,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung5 / (b / CountThreads);
-                    SIN_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(SIN_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -783,16 +783,16 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.TAN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -833,11 +833,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung6 / (b / CountThreads);
-                TAN_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(TAN_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -855,19 +855,19 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.TAN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -910,11 +910,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung6 / (b / CountThreads);
-                    TAN_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(TAN_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -937,16 +937,16 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.COS_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -987,11 +987,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung7 / (b / CountThreads);
-                COS_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(COS_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -1011,19 +1011,19 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.COS_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1066,11 +1066,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung7 / (b / CountThreads);
-                    COS_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(COS_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -1095,16 +1095,16 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.MEM_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1145,11 +1145,11 @@ namespace ObvoVik
                 GC.WaitForPendingFinalizers();
                 double b = Convert.ToDouble(label23.Text);
                 double HB = umrechnung8 / b;
-                MEM_S_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                SetLabelFromThread(MEM_S_Score, Convert.ToString(Math.Round(HB, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
-                    zahl1.Text = "0";
+                    SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
                 double test2 = Convert.ToDouble(CPU1_M_Score.Text);
@@ -1171,20 +1171,20 @@ namespace ObvoVik
                 double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
                 if (ThreadCount > 1)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
-                    multi_erg.Text = Convert.ToString(Math.Round(ergebnis2, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    single_erg.Text = Convert.ToString(Math.Round(ergebnis, 0));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
             catch (Exception)
             {
             }
-            label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
-                + " s");
-            label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
+                + " s"));
+            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
             hauptThread = new Thread(this.MEM_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1227,11 +1227,11 @@ namespace ObvoVik
                     GC.WaitForPendingFinalizers();
                     double b = Convert.ToDouble(label23.Text);
                     double HB = umrechnung8 / (b / CountThreads);
-                    MEM_M_Score.Text = Convert.ToString(Math.Round(HB, 1));
+                    SetLabelFromThread(MEM_M_Score, Convert.ToString(Math.Round(HB, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
-                        zahl1.Text = "0";
+                        SetLabelFromThread(zahl1, "0");
                     }
                     catch { }
                 }
@@ -1271,25 +1271,23 @@ namespace ObvoVik
 
                     if (ThreadCount > 1)
                     {
-                        single_erg.Text = Convert.ToString(Math.Round(ergebnis3, 0));
-                        multi_erg.Text = Convert.ToString(Math.Round(ergebnis1, 0));
+                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis3, 0)));
+                        SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis1, 0)));
                     }
                     else if (ThreadCount < 2)
                     {
-                        single_erg.Text = Convert.ToString(Math.Round(ergebnis3, 0));
+                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis3, 0)));
                     }
 
-                    total_erg.Text = Convert.ToString(Math.Round(ergebnis3 + ergebnis1, 0));
+                    SetLabelFromThread(total_erg, Convert.ToString(Math.Round(ergebnis3 + ergebnis1, 0)));
 
-                    label9.Text = Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
-                    + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s");
+                    SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
+                    + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s"));
 
                     timezeit3.Stop();
 
-                    label14.Text = Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
-                    stopToolStripMenuItem1.Visible = false;
-                    sTARTToolStripMenuItems.Enabled = true;
-                    screenshotToolStripMenuItem.Enabled = true;
+                    Invoke((MethodInvoker)delegate { stopToolStripMenuItem1.Visible = false; });
+                    SetLabelAndToolStripMenuItemFromThread(label14, sTARTToolStripMenuItems, screenshotToolStripMenuItem, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
                 }
             }
             catch
@@ -1329,7 +1327,7 @@ namespace ObvoVik
                 zeit1 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1366,12 +1364,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1408,7 +1406,7 @@ namespace ObvoVik
                 zeit2 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1445,12 +1443,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1497,7 +1495,7 @@ namespace ObvoVik
                 zeit3 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1534,12 +1532,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1584,7 +1582,7 @@ namespace ObvoVik
                 zeit4 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1621,12 +1619,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1667,7 +1665,7 @@ namespace ObvoVik
                 zeit5 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1704,12 +1702,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1750,7 +1748,7 @@ namespace ObvoVik
                 zeit6 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1787,12 +1785,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1833,7 +1831,7 @@ namespace ObvoVik
                 zeit7 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1870,12 +1868,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1916,7 +1914,7 @@ namespace ObvoVik
                 zeit8 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -1953,12 +1951,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1996,7 +1994,7 @@ namespace ObvoVik
                 zeit9 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2033,12 +2031,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2075,7 +2073,7 @@ namespace ObvoVik
                 zeit10 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2112,12 +2110,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2164,7 +2162,7 @@ namespace ObvoVik
                 zeit11 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2201,12 +2199,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2251,7 +2249,7 @@ namespace ObvoVik
                 zeit12 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2288,12 +2286,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2334,7 +2332,7 @@ namespace ObvoVik
                 zeit13 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2371,12 +2369,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2417,7 +2415,7 @@ namespace ObvoVik
                 zeit14 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2454,12 +2452,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2500,7 +2498,7 @@ namespace ObvoVik
                 zeit15 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2537,12 +2535,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2583,7 +2581,7 @@ namespace ObvoVik
                 zeit16 = timezeit2.Elapsed.TotalSeconds;
 
 
-                lock (this.thisLock)
+                lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
                     double zahl1337 = Convert.ToDouble(zahl1.Text);
                     double gesamt1 = zahl1337 + 1;
@@ -2620,12 +2618,12 @@ namespace ObvoVik
                         multi_erg.Text = "0";
                         this.Text = "BelnoRel CPU-Mark";
                     }
-                }
+                });
             }
             //Stopuhr
             timezeit.Stop();
 
-            label23.Text = Convert.ToString(timezeit.Elapsed.TotalSeconds);
+            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
