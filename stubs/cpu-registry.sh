@@ -4,8 +4,9 @@
 # from what this machine reports, into Mono's file-backed registry: $MONO_REGISTRY_PATH/LocalMachine
 # when that variable is set, else Mono's machine store /etc/mono/registry/LocalMachine.
 set -e
-name=$(LC_ALL=C lscpu | sed -n 's/^Model name: *//p' | head -n 1)
-mhz=$(LC_ALL=C lscpu | sed -n 's/^CPU max MHz: *//p' | head -n 1)
+cpu=$(LC_ALL=C lscpu)
+name=$(printf '%s\n' "$cpu" | sed -n 's/^Model name: *//p' | head -n 1)
+mhz=$(printf '%s\n' "$cpu" | sed -n 's/^CPU max MHz: *//p' | head -n 1)
 [ -n "$mhz" ] || mhz=$(sed -n 's/^cpu MHz[[:space:]]*: *//p' /proc/cpuinfo | head -n 1)
 mhz=${mhz%%.*}
 key="${MONO_REGISTRY_PATH:-/etc/mono/registry}/LocalMachine/hardware/description/system/centralprocessor/0"
