@@ -87,8 +87,9 @@ namespace CpuMark.Tests
         [Test]
         public void LoadShowsThisMachinesSystemInformation()
         {
-            string lscpu = Process.Start(new ProcessStartInfo("lscpu") { UseShellExecute = false, RedirectStandardOutput = true })
-                .StandardOutput.ReadToEnd();
+            var ask = new ProcessStartInfo("lscpu") { UseShellExecute = false, RedirectStandardOutput = true };
+            ask.EnvironmentVariables["LC_ALL"] = "C";
+            string lscpu = Process.Start(ask).StandardOutput.ReadToEnd();
             string modelName = lscpu.Split('\n').First(line => line.StartsWith("Model name:")).Substring(11).Trim();
             string osName = File.ReadAllLines("/etc/os-release").First(line => line.StartsWith("NAME=")).Substring(5).Trim('"');
             using (var form = Ui.Open())
