@@ -1297,9 +1297,9 @@ namespace ObvoVik
 
         public void DC001()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
@@ -1377,9 +1377,9 @@ namespace ObvoVik
 
         public void DC002()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
             
@@ -1456,9 +1456,9 @@ namespace ObvoVik
 
         public void DC003()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
@@ -1545,9 +1545,9 @@ namespace ObvoVik
 
         public void DC004()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
             
@@ -1632,9 +1632,9 @@ namespace ObvoVik
 
         public void DC005()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
@@ -1715,9 +1715,9 @@ namespace ObvoVik
 
         public void DC006()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
@@ -1798,9 +1798,9 @@ namespace ObvoVik
 
         public void DC007()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
@@ -1881,9 +1881,9 @@ namespace ObvoVik
 
         public void DC008()
         {
-            //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
+            Stopwatch timezeit = new Stopwatch();
+            Stopwatch timezeit2 = new Stopwatch();
             //Uhr starten
             timezeit.Start();
 
