@@ -146,8 +146,8 @@ namespace ObvoVik
             {
 
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit9, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit9, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU1_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -215,8 +215,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU2_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -282,8 +282,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU2_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -353,8 +353,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CACHE_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -422,8 +422,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CACHE_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -495,8 +495,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.PI_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -566,8 +566,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.PI_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -641,8 +641,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.SIN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -714,8 +714,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.SIN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -791,8 +791,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.TAN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -866,8 +866,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.TAN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -945,8 +945,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.COS_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1022,8 +1022,8 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.COS_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1103,8 +1103,8 @@ namespace ObvoVik
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
                 }
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.MEM_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1182,9 +1182,9 @@ namespace ObvoVik
             catch (Exception)
             {
             }
-            SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
-                + " s"));
-            SetLabelFromThread(label14, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+            SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
+                + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.MEM_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1281,13 +1281,13 @@ namespace ObvoVik
 
                     SetLabelFromThread(total_erg, Convert.ToString(Math.Round(ergebnis3 + ergebnis1, 0)));
 
-                    SetLabelFromThread(label9, Convert.ToString("    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
-                    + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s"));
+                    SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
+                    + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s");
 
                     timezeit3.Stop();
 
                     Invoke((MethodInvoker)delegate { stopToolStripMenuItem1.Visible = false; });
-                    SetLabelAndToolStripMenuItemFromThread(label14, sTARTToolStripMenuItems, screenshotToolStripMenuItem, Convert.ToString("Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s"));
+                    SetLabelAndToolStripMenuItemFromThread(label14, sTARTToolStripMenuItems, screenshotToolStripMenuItem, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
                 }
             }
             catch
@@ -1333,7 +1333,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    CPU1_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CPU1_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU1_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1412,7 +1412,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    CPU2_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CPU2_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU2_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1501,7 +1501,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    CACHE_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CACHE_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CACHE_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1588,7 +1588,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    PI_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    PI_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (PI_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1671,7 +1671,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    SIN_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    SIN_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (SIN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1754,7 +1754,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    TAN_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    TAN_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (TAN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1837,7 +1837,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
-                    COS_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    COS_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (COS_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1920,7 +1920,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber2 * ThreadCount);
-                    MEM_M_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    MEM_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (MEM_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2000,7 +2000,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    CPU1_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CPU1_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU1_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2079,7 +2079,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    CPU2_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CPU2_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU2_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2168,7 +2168,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    CACHE_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    CACHE_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CACHE_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2255,7 +2255,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    PI_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    PI_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (PI_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2338,7 +2338,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    SIN_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    SIN_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (SIN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2421,7 +2421,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    TAN_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    TAN_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (TAN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2504,7 +2504,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
-                    COS_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    COS_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (COS_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2587,7 +2587,7 @@ namespace ObvoVik
                     double gesamt1 = zahl1337 + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber2);
-                    MEM_S_Score.Text = Convert.ToString(Math.Round(wert1, 0) + " %");
+                    MEM_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (MEM_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
