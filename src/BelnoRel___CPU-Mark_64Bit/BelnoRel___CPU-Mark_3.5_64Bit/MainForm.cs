@@ -131,8 +131,7 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double ergebnis = test;
+                double ergebnis = Convert.ToDouble(CPU1_S_Score.Text);
                 if (ThreadCount > 1)
                 {
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
@@ -201,10 +200,8 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double ergebnis = test;
-                double ergebnis2 = test1;
+                double ergebnis2 = Convert.ToDouble(CPU1_M_Score.Text);
+                double ergebnis = Convert.ToDouble(CPU1_S_Score.Text);
                 if (ThreadCount > 1)
                 {
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
@@ -264,11 +261,10 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
+                double ergebnis2 = Convert.ToDouble(CPU1_M_Score.Text);
                 double test = Convert.ToDouble(CPU1_S_Score.Text);
                 double test2 = Convert.ToDouble(CPU2_S_Score.Text);
                 double ergebnis = test + test2;
-                double ergebnis2 = test1;
                 if (ThreadCount > 1)
                 {
                     SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
@@ -1329,8 +1325,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     CPU1_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1388,16 +1383,11 @@ namespace ObvoVik
                 //Laufzeit wird gemessen
                 timezeit2.Start();
 
-                // Zähler starten
-                Stopwatch stopwatch = Stopwatch.StartNew();
-
                 int zahl = 0;
                 while (zahl < 3000000)
                 {
                     zahl += 1;
                 }
-                //Stopuhr
-                stopwatch.Stop();
 
                 //Stopuhr
                 timezeit2.Stop();
@@ -1408,8 +1398,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     CPU2_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1497,8 +1486,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     CACHE_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1560,12 +1548,9 @@ namespace ObvoVik
                 // Initial Value
                 double pi = 1.0;
                 bool operation = true;
-                double maxpi2 = 600000 * (1 + g);
-                double maxpi = maxpi2;
-                double wert12 = 0;
+                double maxpi = 600000 * (1 + g);
                 //Leibnitz
-                double quote = (maxpi);
-                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < quote; i2 += 3)
+                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < maxpi; i2 += 3)
                 {
                     if (operation)
                         pi -= 1 / i2;
@@ -1573,7 +1558,6 @@ namespace ObvoVik
                         pi += 1 / i2;
                     operation = !operation;
                 }
-                wert12 = pi * 4;
 
                 //Stopuhr
                 timezeit2.Stop();
@@ -1584,8 +1568,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     PI_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1644,12 +1627,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Sin((x * y / 30)) > 0)
                         {
@@ -1667,8 +1648,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     SIN_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1727,12 +1707,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Tan((x * y / 30)) > 0)
                         {
@@ -1750,8 +1728,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     TAN_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1810,12 +1787,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 175;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Cos((x * y / 30)) > 0)
                         {
@@ -1833,8 +1808,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
                     COS_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1916,8 +1890,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber2 * ThreadCount);
                     MEM_M_Score.Text = Math.Round(wert1, 0) + " %";
@@ -1996,8 +1969,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     CPU1_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2055,16 +2027,11 @@ namespace ObvoVik
                 //Laufzeit wird gemessen
                 timezeit2.Start();
 
-                // Zähler starten
-                Stopwatch stopwatch = Stopwatch.StartNew();
-
                 int zahl = 0;
                 while (zahl < 3000000)
                 {
                     zahl += 1;
                 }
-                //Stopuhr
-                stopwatch.Stop();
 
                 //Stopuhr
                 timezeit2.Stop();
@@ -2075,8 +2042,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     CPU2_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2164,8 +2130,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     CACHE_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2227,12 +2192,9 @@ namespace ObvoVik
                 // Initial Value
                 double pi = 1.0;
                 bool operation = true;
-                double maxpi2 = 600000 * (1 + g);
-                double maxpi = maxpi2;
-                double wert12 = 0;
+                double maxpi = 600000 * (1 + g);
                 //Leibnitz
-                double quote = (maxpi);
-                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < quote; i2 += 3)
+                for (double i2 = (g == 0) ? 3 : 600000 * g; i2 < maxpi; i2 += 3)
                 {
                     if (operation)
                         pi -= 1 / i2;
@@ -2240,7 +2202,6 @@ namespace ObvoVik
                         pi += 1 / i2;
                     operation = !operation;
                 }
-                wert12 = pi * 4;
 
                 //Stopuhr
                 timezeit2.Stop();
@@ -2251,8 +2212,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     PI_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2311,12 +2271,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Sin((x * y / 30)) > 0)
                         {
@@ -2334,8 +2292,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     SIN_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2394,12 +2351,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Tan((x * y / 30)) > 0)
                         {
@@ -2417,8 +2372,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     TAN_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2477,12 +2431,10 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 175;
-                int c1 = cW;
-                int r1 = cW;
                 System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
-                for (int x = 0; x < c1; x++)
+                for (int x = 0; x < cW; x++)
                 {
-                    for (int y = 0; y < r1; y++)
+                    for (int y = 0; y < cW; y++)
                     {
                         if (Math.Cos((x * y / 30)) > 0)
                         {
@@ -2500,8 +2452,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber);
                     COS_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2583,8 +2534,7 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double zahl1337 = Convert.ToDouble(zahl1.Text);
-                    double gesamt1 = zahl1337 + 1;
+                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
                     double wert1 = (gesamt1 * 100) / (DCnumber2);
                     MEM_S_Score.Text = Math.Round(wert1, 0) + " %";
@@ -2794,9 +2744,7 @@ namespace ObvoVik
             key1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
             string name = key1.GetValue("ProcessorNameString").ToString();
             textBox2.Text = name;
-            Microsoft.Win32.RegistryKey key2;
-            key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
-            string speed = key2.GetValue("~MHz").ToString();
+            string speed = key1.GetValue("~MHz").ToString();
             textBox5.Text = speed + " Mhz";
             //Prüfe CPUCores
             textBox3.Text = Cores();
