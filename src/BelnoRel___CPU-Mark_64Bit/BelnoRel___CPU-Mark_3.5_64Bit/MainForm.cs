@@ -131,14 +131,14 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double ergebnis = Convert.ToDouble(CPU1_S_Score.Text);
+                double singleSum = Convert.ToDouble(CPU1_S_Score.Text);
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -200,16 +200,16 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double ergebnis2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double ergebnis = Convert.ToDouble(CPU1_S_Score.Text);
+                double multiSum = Convert.ToDouble(CPU1_M_Score.Text);
+                double singleSum = Convert.ToDouble(CPU1_S_Score.Text);
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s");
@@ -261,18 +261,18 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double ergebnis2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test2 = Convert.ToDouble(CPU2_S_Score.Text);
-                double ergebnis = test + test2;
+                double multiSum = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double singleSum = cpu1S + cpu2S;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -333,20 +333,20 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test1 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test2 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_S_Score.Text);
-                double ergebnis = test + test3;
-                double ergebnis2 = test1 + test2;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double singleSum = cpu1S + cpu2S;
+                double multiSum = cpu1M + cpu2M;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s");
@@ -398,21 +398,21 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double ergebnis = test + test1 + test4;
-                double ergebnis2 = test2 + test3;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS;
+                double multiSum = cpu1M + cpu2M;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -473,22 +473,22 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double ergebnis = test + test1 + test4;
-                double ergebnis2 = test2 + test3 + test5;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS;
+                double multiSum = cpu1M + cpu2M + cacheM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s");
@@ -540,23 +540,23 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test6 = Convert.ToDouble(PI_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test6;
-                double ergebnis2 = test2 + test3 + test5;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS;
+                double multiSum = cpu1M + cpu2M + cacheM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -617,24 +617,24 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7;
-                double ergebnis2 = test2 + test3 + test5 + test6;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
@@ -686,25 +686,25 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9;
-                double ergebnis2 = test2 + test3 + test5 + test6;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -765,26 +765,26 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
@@ -836,27 +836,27 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double test11 = Convert.ToDouble(TAN_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9 + test11;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -917,28 +917,28 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test10 = Convert.ToDouble(TAN_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double test11 = Convert.ToDouble(TAN_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9 + test11;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double tanM = Convert.ToDouble(TAN_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM + tanM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
@@ -990,29 +990,29 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test10 = Convert.ToDouble(TAN_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double test11 = Convert.ToDouble(TAN_S_Score.Text);
-                double test13 = Convert.ToDouble(COS_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double tanM = Convert.ToDouble(TAN_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                double cosS = Convert.ToDouble(COS_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS + cosS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM + tanM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -1073,30 +1073,30 @@ namespace ObvoVik
                 catch (Exception)
                 {
                 }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test10 = Convert.ToDouble(TAN_M_Score.Text);
-                double test12 = Convert.ToDouble(COS_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double test11 = Convert.ToDouble(TAN_S_Score.Text);
-                double test13 = Convert.ToDouble(COS_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double tanM = Convert.ToDouble(TAN_M_Score.Text);
+                double cosM = Convert.ToDouble(COS_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                double cosS = Convert.ToDouble(COS_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS + cosS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM + tanM + cosM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
@@ -1148,31 +1148,31 @@ namespace ObvoVik
                     SetLabelFromThread(zahl1, "0");
                 }
                 catch { }
-                double test2 = Convert.ToDouble(CPU1_M_Score.Text);
-                double test3 = Convert.ToDouble(CPU2_M_Score.Text);
-                double test5 = Convert.ToDouble(CACHE_M_Score.Text);
-                double test6 = Convert.ToDouble(PI_M_Score.Text);
-                double test8 = Convert.ToDouble(SIN_M_Score.Text);
-                double test10 = Convert.ToDouble(TAN_M_Score.Text);
-                double test12 = Convert.ToDouble(COS_M_Score.Text);
-                double test = Convert.ToDouble(CPU1_S_Score.Text);
-                double test1 = Convert.ToDouble(CPU2_S_Score.Text);
-                double test4 = Convert.ToDouble(CACHE_S_Score.Text);
-                double test7 = Convert.ToDouble(PI_S_Score.Text);
-                double test9 = Convert.ToDouble(SIN_S_Score.Text);
-                double test11 = Convert.ToDouble(TAN_S_Score.Text);
-                double test13 = Convert.ToDouble(COS_S_Score.Text);
-                double test14 = Convert.ToDouble(MEM_S_Score.Text);
-                double ergebnis = test + test1 + test4 + test7 + test9 + test11 + test13 + test14;
-                double ergebnis2 = test2 + test3 + test5 + test6 + test8 + test10 + test12;
+                double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                double piM = Convert.ToDouble(PI_M_Score.Text);
+                double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                double tanM = Convert.ToDouble(TAN_M_Score.Text);
+                double cosM = Convert.ToDouble(COS_M_Score.Text);
+                double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                double piS = Convert.ToDouble(PI_S_Score.Text);
+                double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                double cosS = Convert.ToDouble(COS_S_Score.Text);
+                double memS = Convert.ToDouble(MEM_S_Score.Text);
+                double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS + cosS + memS;
+                double multiSum = cpu1M + cpu2M + cacheM + piM + sinM + tanM + cosM;
                 if (ThreadCount > 1)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
-                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis2, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                    SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                 }
                 else if (ThreadCount < 2)
                 {
-                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis, 0)));
+                    SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                 }
             }
             catch (Exception)
@@ -1245,37 +1245,37 @@ namespace ObvoVik
             {
                 if (ThreadCount > 0)
                 {
-                    double test1 = Convert.ToDouble(CPU1_M_Score.Text);
-                    double test2 = Convert.ToDouble(CPU2_M_Score.Text);
-                    double test3 = Convert.ToDouble(CACHE_M_Score.Text);
-                    double test4 = Convert.ToDouble(PI_M_Score.Text);
-                    double test5 = Convert.ToDouble(SIN_M_Score.Text);
-                    double test6 = Convert.ToDouble(TAN_M_Score.Text);
-                    double test7 = Convert.ToDouble(COS_M_Score.Text);
-                    double test8 = Convert.ToDouble(MEM_M_Score.Text);
-                    double test9 = Convert.ToDouble(CPU1_S_Score.Text);
-                    double test10 = Convert.ToDouble(CPU2_S_Score.Text);
-                    double test11 = Convert.ToDouble(CACHE_S_Score.Text);
-                    double test12 = Convert.ToDouble(PI_S_Score.Text);
-                    double test13 = Convert.ToDouble(SIN_S_Score.Text);
-                    double test14 = Convert.ToDouble(TAN_S_Score.Text);
-                    double test15 = Convert.ToDouble(COS_S_Score.Text);
-                    double test16 = Convert.ToDouble(MEM_S_Score.Text);
+                    double cpu1M = Convert.ToDouble(CPU1_M_Score.Text);
+                    double cpu2M = Convert.ToDouble(CPU2_M_Score.Text);
+                    double cacheM = Convert.ToDouble(CACHE_M_Score.Text);
+                    double piM = Convert.ToDouble(PI_M_Score.Text);
+                    double sinM = Convert.ToDouble(SIN_M_Score.Text);
+                    double tanM = Convert.ToDouble(TAN_M_Score.Text);
+                    double cosM = Convert.ToDouble(COS_M_Score.Text);
+                    double memM = Convert.ToDouble(MEM_M_Score.Text);
+                    double cpu1S = Convert.ToDouble(CPU1_S_Score.Text);
+                    double cpu2S = Convert.ToDouble(CPU2_S_Score.Text);
+                    double cacheS = Convert.ToDouble(CACHE_S_Score.Text);
+                    double piS = Convert.ToDouble(PI_S_Score.Text);
+                    double sinS = Convert.ToDouble(SIN_S_Score.Text);
+                    double tanS = Convert.ToDouble(TAN_S_Score.Text);
+                    double cosS = Convert.ToDouble(COS_S_Score.Text);
+                    double memS = Convert.ToDouble(MEM_S_Score.Text);
 
-                    double ergebnis3 = test9 + test10 + test11 + test12 + test13 + test14 + test15 + test16;
-                    double ergebnis1 = test1 + test2 + test3 + test4 + test5 + test6 + test7 + test8;
+                    double singleSum = cpu1S + cpu2S + cacheS + piS + sinS + tanS + cosS + memS;
+                    double multiSum = cpu1M + cpu2M + cacheM + piM + sinM + tanM + cosM + memM;
 
                     if (ThreadCount > 1)
                     {
-                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis3, 0)));
-                        SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(ergebnis1, 0)));
+                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
+                        SetLabelFromThread(multi_erg, Convert.ToString(Math.Round(multiSum, 0)));
                     }
                     else if (ThreadCount < 2)
                     {
-                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(ergebnis3, 0)));
+                        SetLabelFromThread(single_erg, Convert.ToString(Math.Round(singleSum, 0)));
                     }
 
-                    SetLabelFromThread(total_erg, Convert.ToString(Math.Round(ergebnis3 + ergebnis1, 0)));
+                    SetLabelFromThread(total_erg, Convert.ToString(Math.Round(singleSum + multiSum, 0)));
 
                     SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
                     + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s");
