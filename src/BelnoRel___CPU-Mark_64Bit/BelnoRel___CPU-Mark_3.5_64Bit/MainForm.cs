@@ -122,9 +122,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double a1 = Convert.ToDouble(label23.Text);
-                double HB1 = umrechnung1 / (a1 / CountThreads);
-                SetLabelFromThread(CPU1_S_Score, Convert.ToString(Math.Round(HB1, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung1 / (seconds / CountThreads);
+                SetLabelFromThread(CPU1_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -187,9 +187,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double a1 = Convert.ToDouble(label23.Text);
-                    double HB1 = umrechnung1 / (a1 / CountThreads);
-                    SetLabelFromThread(CPU1_M_Score, Convert.ToString(Math.Round(HB1, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung1 / (seconds / CountThreads);
+                    SetLabelFromThread(CPU1_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -252,9 +252,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung2 / (b / CountThreads);
-                SetLabelFromThread(CPU2_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung2 / (seconds / CountThreads);
+                SetLabelFromThread(CPU2_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -320,9 +320,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung2 / (b / CountThreads);
-                    SetLabelFromThread(CPU2_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung2 / (seconds / CountThreads);
+                    SetLabelFromThread(CPU2_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -389,9 +389,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung3 / (b / CountThreads);
-                SetLabelFromThread(CACHE_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung3 / (seconds / CountThreads);
+                SetLabelFromThread(CACHE_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -460,9 +460,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung3 / (b / CountThreads);
-                    SetLabelFromThread(CACHE_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung3 / (seconds / CountThreads);
+                    SetLabelFromThread(CACHE_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -531,9 +531,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung4 / (b / CountThreads);
-                SetLabelFromThread(PI_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung4 / (seconds / CountThreads);
+                SetLabelFromThread(PI_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -604,9 +604,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung4 / (b / CountThreads);
-                    SetLabelFromThread(PI_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung4 / (seconds / CountThreads);
+                    SetLabelFromThread(PI_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -677,9 +677,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung5 / (b / CountThreads);
-                SetLabelFromThread(SIN_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung5 / (seconds / CountThreads);
+                SetLabelFromThread(SIN_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -752,9 +752,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung5 / (b / CountThreads);
-                    SetLabelFromThread(SIN_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung5 / (seconds / CountThreads);
+                    SetLabelFromThread(SIN_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -827,9 +827,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung6 / (b / CountThreads);
-                SetLabelFromThread(TAN_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung6 / (seconds / CountThreads);
+                SetLabelFromThread(TAN_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -904,9 +904,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung6 / (b / CountThreads);
-                    SetLabelFromThread(TAN_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung6 / (seconds / CountThreads);
+                    SetLabelFromThread(TAN_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -981,9 +981,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung7 / (b / CountThreads);
-                SetLabelFromThread(COS_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung7 / (seconds / CountThreads);
+                SetLabelFromThread(COS_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -1060,9 +1060,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung7 / (b / CountThreads);
-                    SetLabelFromThread(COS_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung7 / (seconds / CountThreads);
+                    SetLabelFromThread(COS_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
@@ -1139,9 +1139,9 @@ namespace ObvoVik
                 // Speicher freigeben
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
-                double b = Convert.ToDouble(label23.Text);
-                double HB = umrechnung8 / b;
-                SetLabelFromThread(MEM_S_Score, Convert.ToString(Math.Round(HB, 1)));
+                double seconds = Convert.ToDouble(label23.Text);
+                double score = umrechnung8 / seconds;
+                SetLabelFromThread(MEM_S_Score, Convert.ToString(Math.Round(score, 1)));
                 //Prozentanzeige wieder auf Null
                 try
                 {
@@ -1221,9 +1221,9 @@ namespace ObvoVik
                     // Speicher freigeben
                     GC.Collect();
                     GC.WaitForPendingFinalizers();
-                    double b = Convert.ToDouble(label23.Text);
-                    double HB = umrechnung8 / (b / CountThreads);
-                    SetLabelFromThread(MEM_M_Score, Convert.ToString(Math.Round(HB, 1)));
+                    double seconds = Convert.ToDouble(label23.Text);
+                    double score = umrechnung8 / (seconds / CountThreads);
+                    SetLabelFromThread(MEM_M_Score, Convert.ToString(Math.Round(score, 1)));
                     //Prozentanzeige wieder auf Null
                     try
                     {
