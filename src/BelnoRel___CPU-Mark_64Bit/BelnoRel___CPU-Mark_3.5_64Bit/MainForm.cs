@@ -17,8 +17,8 @@ namespace ObvoVik
         private Stopwatch timezeit;
         private Stopwatch timezeit2;
         private Stopwatch timezeit3;
-        private int DCnumber;
-        private int DCnumber2;
+        private int rounds;
+        private int memRounds;
         private int umrechnung1;
         private int umrechnung2;
         private int umrechnung3;
@@ -101,7 +101,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC009);
+                        arr[a] = new Thread(CPU1_S_Worker);
                     }
                     catch { }
                 }
@@ -166,7 +166,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC001);
+                            arr[a] = new Thread(CPU1_M_Worker);
                         }
                         catch { }
                     }
@@ -231,7 +231,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC010);
+                        arr[a] = new Thread(CPU2_S_Worker);
                     }
                     catch { }
                 }
@@ -299,7 +299,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC002);
+                            arr[a] = new Thread(CPU2_M_Worker);
                         }
                         catch { }
                     }
@@ -368,7 +368,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC011);
+                        arr[a] = new Thread(CACHE_S_Worker);
                     }
                     catch { }
                 }
@@ -439,7 +439,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC003);
+                            arr[a] = new Thread(CACHE_M_Worker);
                         }
                         catch { }
                     }
@@ -510,7 +510,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC012);
+                        arr[a] = new Thread(PI_S_Worker);
                     }
                     catch { }
                 }
@@ -583,7 +583,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC004);
+                            arr[a] = new Thread(PI_M_Worker);
                         }
                         catch { }
                     }
@@ -656,7 +656,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC013);
+                        arr[a] = new Thread(SIN_S_Worker);
                     }
                     catch { }
                 }
@@ -731,7 +731,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC005);
+                            arr[a] = new Thread(SIN_M_Worker);
                         }
                         catch { }
                     }
@@ -806,7 +806,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC014);
+                        arr[a] = new Thread(TAN_S_Worker);
                     }
                     catch { }
                 }
@@ -883,7 +883,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC006);
+                            arr[a] = new Thread(TAN_M_Worker);
                         }
                         catch { }
                     }
@@ -960,7 +960,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC015);
+                        arr[a] = new Thread(COS_S_Worker);
                     }
                     catch { }
                 }
@@ -1039,7 +1039,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC007);
+                            arr[a] = new Thread(COS_M_Worker);
                         }
                         catch { }
                     }
@@ -1118,7 +1118,7 @@ namespace ObvoVik
                 {
                     try
                     {
-                        arr[a] = new Thread(DC016);
+                        arr[a] = new Thread(MEM_S_Worker);
                     }
                     catch { }
                 }
@@ -1200,7 +1200,7 @@ namespace ObvoVik
                     {
                         try
                         {
-                            arr[a] = new Thread(DC008);
+                            arr[a] = new Thread(MEM_M_Worker);
                         }
                         catch { }
                     }
@@ -1291,7 +1291,7 @@ namespace ObvoVik
             }
         }
 
-        public void DC001()
+        public void CPU1_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1299,7 +1299,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1327,7 +1327,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     CPU1_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU1_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1370,7 +1370,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC002()
+        public void CPU2_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1378,7 +1378,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
             
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1400,7 +1400,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     CPU2_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU2_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1443,7 +1443,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC003()
+        public void CACHE_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1451,7 +1451,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1488,7 +1488,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     CACHE_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CACHE_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1531,7 +1531,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC004()
+        public void PI_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1539,7 +1539,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
             
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1570,7 +1570,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     PI_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (PI_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1613,7 +1613,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC005()
+        public void SIN_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1621,7 +1621,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1650,7 +1650,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     SIN_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (SIN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1693,7 +1693,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC006()
+        public void TAN_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1701,7 +1701,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1730,7 +1730,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     TAN_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (TAN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1773,7 +1773,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC007()
+        public void COS_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1781,7 +1781,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1810,7 +1810,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
                     COS_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (COS_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1853,7 +1853,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC008()
+        public void MEM_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
             Stopwatch timezeit = new Stopwatch();
@@ -1867,7 +1867,7 @@ namespace ObvoVik
                 appendText += "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             }
             StringBuilder sb = new StringBuilder();
-            for (int z = 0; z < DCnumber2; z++)
+            for (int z = 0; z < memRounds; z++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1892,7 +1892,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber2 * ThreadCount);
+                    double wert1 = (gesamt1 * 100) / (memRounds * ThreadCount);
                     MEM_M_Score.Text = Math.Round(wert1, 0) + " %";
                     if (MEM_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -1935,7 +1935,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC009()
+        public void CPU1_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -1943,7 +1943,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -1971,7 +1971,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     CPU1_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU1_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2014,7 +2014,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC010()
+        public void CPU2_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2022,7 +2022,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2044,7 +2044,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     CPU2_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CPU2_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2087,7 +2087,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC011()
+        public void CACHE_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2095,7 +2095,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2132,7 +2132,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     CACHE_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (CACHE_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2175,7 +2175,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC012()
+        public void PI_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2183,7 +2183,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
             
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2214,7 +2214,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     PI_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (PI_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2257,7 +2257,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC013()
+        public void SIN_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2265,7 +2265,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2294,7 +2294,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     SIN_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (SIN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2337,7 +2337,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC014()
+        public void TAN_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2345,7 +2345,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2374,7 +2374,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     TAN_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (TAN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2417,7 +2417,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC015()
+        public void COS_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2425,7 +2425,7 @@ namespace ObvoVik
             //Uhr starten
             timezeit.Start();
 
-            for (int g = 0; g < DCnumber; g++)
+            for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2454,7 +2454,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber);
+                    double wert1 = (gesamt1 * 100) / (rounds);
                     COS_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (COS_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2497,7 +2497,7 @@ namespace ObvoVik
             GC.WaitForPendingFinalizers();
         }
 
-        public void DC016()
+        public void MEM_S_Worker()
         {
             //Uhr zurückstellen
             timezeit.Reset();
@@ -2511,7 +2511,7 @@ namespace ObvoVik
                 appendText += "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
             }
             StringBuilder sb = new StringBuilder();
-            for (int z = 0; z < DCnumber2; z++)
+            for (int z = 0; z < memRounds; z++)
             {
                 //Laufzeit wird gemessen
                 timezeit2.Start();
@@ -2536,7 +2536,7 @@ namespace ObvoVik
                 {
                     double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
                     SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (DCnumber2);
+                    double wert1 = (gesamt1 * 100) / (memRounds);
                     MEM_S_Score.Text = Math.Round(wert1, 0) + " %";
                     if (MEM_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
@@ -2779,8 +2779,8 @@ namespace ObvoVik
                     umrechnung7 = 800;
                     umrechnung8 = 600;
                     int zahl2 = 1000;
-                    DCnumber = zahl2;
-                    DCnumber2 = zahl2/5;
+                    rounds = zahl2;
+                    memRounds = zahl2/5;
                     hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
                     hauptThread.Start(); //Neuen Thread starten
                 }
@@ -2817,8 +2817,8 @@ namespace ObvoVik
                     umrechnung7 = 750;
                     umrechnung8 = 500;
                     int zahl2 = 5000;
-                    DCnumber = zahl2;
-                    DCnumber2 = zahl2 / 5;
+                    rounds = zahl2;
+                    memRounds = zahl2 / 5;
                     hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
                     hauptThread.Start(); //Neuen Thread starten
                 }
@@ -2855,8 +2855,8 @@ namespace ObvoVik
                     umrechnung7 = 700;
                     umrechnung8 = 400;
                     int zahl2 = 11500;
-                    DCnumber = zahl2;
-                    DCnumber2 = zahl2 / 5;
+                    rounds = zahl2;
+                    memRounds = zahl2 / 5;
                     hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
                     hauptThread.Start(); //Neuen Thread starten
                 }
@@ -2893,8 +2893,8 @@ namespace ObvoVik
                     umrechnung7 = 650;
                     umrechnung8 = 300;
                     int zahl2 = 55000;
-                    DCnumber = zahl2;
-                    DCnumber2 = zahl2 / 5;
+                    rounds = zahl2;
+                    memRounds = zahl2 / 5;
                     hauptThread = new Thread(CPU1_S); //Neuen Thread erstellen
                     hauptThread.Start(); //Neuen Thread starten
                 }
