@@ -55,33 +55,33 @@ namespace ObvoVik
             timezeit3 = new Stopwatch();
         }
 
-        delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Control label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text); // label = für dein form label1
-        private void SetLabelAndToolStripMenuItemFromThread(Control label, ToolStripMenuItem item1, ToolStripMenuItem item2, string text) // label = für dein form label1
+        delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Control control, ToolStripMenuItem item1, ToolStripMenuItem item2, string text);
+        private void SetLabelAndToolStripMenuItemFromThread(Control control, ToolStripMenuItem item1, ToolStripMenuItem item2, string text)
         {
-            if (label.InvokeRequired)
+            if (control.InvokeRequired)
             {
                 SetLabelAndToolStripMenuItemFromThreadCallback d = new SetLabelAndToolStripMenuItemFromThreadCallback(SetLabelAndToolStripMenuItemFromThread);
-                Invoke(d, new object[] { label, item1, item2, text }); // label = für dein label1
+                Invoke(d, new object[] { control, item1, item2, text });
             }
             else
             {
-                label.Text = text;  // text für label1
+                control.Text = text;
                 item1.Enabled = true;
                 item2.Enabled = true;
             }
         }
 
-        delegate void SetLabelFromThreadCallback(Control label, string text); // label = für dein form label1
-        private void SetLabelFromThread(Control label, string text) // label = für dein form label1
+        delegate void SetLabelFromThreadCallback(Control control, string text);
+        private void SetLabelFromThread(Control control, string text)
         {
-            if (label.InvokeRequired)
+            if (control.InvokeRequired)
             {
                 SetLabelFromThreadCallback d = new SetLabelFromThreadCallback(SetLabelFromThread);
-                Invoke(d, new object[] { label, text }); // label = für dein label1
+                Invoke(d, new object[] { control, text });
             }
             else
             {
-                label.Text = text;  // text für label1
+                control.Text = text;
             }
         }
 
