@@ -1627,14 +1627,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Sin((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -1707,14 +1707,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Tan((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -1787,14 +1787,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 175;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Cos((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -2271,14 +2271,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Sin((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -2351,14 +2351,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 200;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Tan((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -2431,14 +2431,14 @@ namespace ObvoVik
                 timezeit2.Start();
 
                 int cW = 175;
-                System.Drawing.SolidBrush black = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
+                System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
                 for (int x = 0; x < cW; x++)
                 {
                     for (int y = 0; y < cW; y++)
                     {
                         if (Math.Cos((x * y / 30)) > 0)
                         {
-                            black.Dispose();
+                            brush.Dispose();
                         }
                     }
                 }
@@ -2740,11 +2740,11 @@ namespace ObvoVik
             //Prüfe Betriebssystem und Bit  
             textBox1.Text = OS() + " " + OSBIT();
             //Prüfe CPU
-            Microsoft.Win32.RegistryKey key1;
-            key1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
-            string name = key1.GetValue("ProcessorNameString").ToString();
+            Microsoft.Win32.RegistryKey key;
+            key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("HARDWARE\\DESCRIPTION\\System\\CentralProcessor\\0", false);
+            string name = key.GetValue("ProcessorNameString").ToString();
             textBox2.Text = name;
-            string speed = key1.GetValue("~MHz").ToString();
+            string speed = key.GetValue("~MHz").ToString();
             textBox5.Text = speed + " Mhz";
             //Prüfe CPUCores
             textBox3.Text = Cores();
