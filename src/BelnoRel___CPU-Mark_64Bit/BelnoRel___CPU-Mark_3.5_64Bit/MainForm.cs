@@ -14,9 +14,9 @@ namespace ObvoVik
         // Nur einen Thread laufen lassen
         static Thread hauptThread;
 
-        private Stopwatch timezeit;
-        private Stopwatch timezeit2;
-        private Stopwatch timezeit3;
+        private Stopwatch testTime;
+        private Stopwatch methodTime;
+        private Stopwatch totalTime;
         private int rounds;
         private int memRounds;
         private int umrechnung1;
@@ -50,9 +50,9 @@ namespace ObvoVik
         {
             this.InitializeComponent();
             // Stopuhr initialisieren
-            timezeit = new Stopwatch();
-            timezeit2 = new Stopwatch();
-            timezeit3 = new Stopwatch();
+            testTime = new Stopwatch();
+            methodTime = new Stopwatch();
+            totalTime = new Stopwatch();
         }
 
         delegate void SetLabelAndToolStripMenuItemFromThreadCallback(Control control, ToolStripMenuItem item1, ToolStripMenuItem item2, string text);
@@ -146,7 +146,7 @@ namespace ObvoVik
 
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit9, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU1_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -213,7 +213,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit9, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU2_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -279,7 +279,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit9 + zeit10, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CPU2_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -350,7 +350,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CACHE_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -419,7 +419,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit9 + zeit10 + zeit11, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.CACHE_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -492,7 +492,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.PI_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -563,7 +563,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.PI_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -638,7 +638,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.SIN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -711,7 +711,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.SIN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -788,7 +788,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.TAN_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -863,7 +863,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.TAN_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -942,7 +942,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.COS_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1019,7 +1019,7 @@ namespace ObvoVik
             {
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.COS_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1100,7 +1100,7 @@ namespace ObvoVik
                 }
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15, 1) + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.MEM_S);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1180,7 +1180,7 @@ namespace ObvoVik
             }
             SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1)
                 + " s");
-            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+            SetLabelFromThread(label14, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
             hauptThread = new Thread(this.MEM_M);  // Neuen Thread erstellen
             hauptThread.Start(); // Neuen Thread starten
         }
@@ -1280,10 +1280,10 @@ namespace ObvoVik
                     SetLabelFromThread(label9, "    Methode Time: " + Math.Round(zeit1 + zeit2 + zeit3 + zeit4 + zeit5 + zeit6 + zeit7
                     + zeit8 + zeit9 + zeit10 + zeit11 + zeit12 + zeit13 + zeit14 + zeit15 + zeit16, 1) + " s");
 
-                    timezeit3.Stop();
+                    totalTime.Stop();
 
                     Invoke((MethodInvoker)delegate { stopToolStripMenuItem1.Visible = false; });
-                    SetLabelAndToolStripMenuItemFromThread(label14, sTARTToolStripMenuItems, screenshotToolStripMenuItem, "Start/Finish Time: " + Math.Round(timezeit3.Elapsed.TotalSeconds, 1) + " s");
+                    SetLabelAndToolStripMenuItemFromThread(label14, sTARTToolStripMenuItems, screenshotToolStripMenuItem, "Start/Finish Time: " + Math.Round(totalTime.Elapsed.TotalSeconds, 1) + " s");
                 }
             }
             catch
@@ -1294,15 +1294,15 @@ namespace ObvoVik
         public void CPU1_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int zahl = 0;
                 int zahl2 = 150000;
@@ -1317,10 +1317,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit1 = timezeit2.Elapsed.TotalSeconds;
+                zeit1 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1362,9 +1362,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1373,15 +1373,15 @@ namespace ObvoVik
         public void CPU2_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
             
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int zahl = 0;
                 while (zahl < 3000000)
@@ -1390,10 +1390,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit2 = timezeit2.Elapsed.TotalSeconds;
+                zeit2 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1435,9 +1435,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1446,15 +1446,15 @@ namespace ObvoVik
         public void CACHE_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int matrixSize = 40;
 
@@ -1478,10 +1478,10 @@ namespace ObvoVik
                                         * a[z, x] * b[x, y];
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit3 = timezeit2.Elapsed.TotalSeconds;
+                zeit3 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1523,9 +1523,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1534,15 +1534,15 @@ namespace ObvoVik
         public void PI_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
             
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
 
                 // Initial Value
@@ -1560,10 +1560,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit4 = timezeit2.Elapsed.TotalSeconds;
+                zeit4 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1605,9 +1605,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1616,15 +1616,15 @@ namespace ObvoVik
         public void SIN_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 200;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -1640,10 +1640,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit5 = timezeit2.Elapsed.TotalSeconds;
+                zeit5 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1685,9 +1685,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1696,15 +1696,15 @@ namespace ObvoVik
         public void TAN_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 200;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -1720,10 +1720,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit6 = timezeit2.Elapsed.TotalSeconds;
+                zeit6 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1765,9 +1765,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1776,15 +1776,15 @@ namespace ObvoVik
         public void COS_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 175;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -1800,10 +1800,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit7 = timezeit2.Elapsed.TotalSeconds;
+                zeit7 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1845,9 +1845,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1856,10 +1856,10 @@ namespace ObvoVik
         public void MEM_M_Worker()
         {
             //Eigene Uhren je Thread, denn mehrere Threads laufen gleichzeitig in dieser Methode
-            Stopwatch timezeit = new Stopwatch();
-            Stopwatch timezeit2 = new Stopwatch();
+            Stopwatch testTime = new Stopwatch();
+            Stopwatch methodTime = new Stopwatch();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             string appendText = "";
             for (int q = 0; q < 500; q++)
@@ -1870,7 +1870,7 @@ namespace ObvoVik
             for (int z = 0; z < memRounds; z++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 //Wie oft in String speichern
                 int nzahl = 500;
@@ -1882,10 +1882,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit8 = timezeit2.Elapsed.TotalSeconds;
+                zeit8 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -1927,9 +1927,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -1938,15 +1938,15 @@ namespace ObvoVik
         public void CPU1_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int zahl = 0;
                 int zahl2 = 150000;
@@ -1961,10 +1961,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit9 = timezeit2.Elapsed.TotalSeconds;
+                zeit9 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2006,9 +2006,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2017,15 +2017,15 @@ namespace ObvoVik
         public void CPU2_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int zahl = 0;
                 while (zahl < 3000000)
@@ -2034,10 +2034,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit10 = timezeit2.Elapsed.TotalSeconds;
+                zeit10 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2079,9 +2079,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2090,15 +2090,15 @@ namespace ObvoVik
         public void CACHE_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int matrixSize = 40;
 
@@ -2122,10 +2122,10 @@ namespace ObvoVik
                                         * a[z, x] * b[x, y];
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit11 = timezeit2.Elapsed.TotalSeconds;
+                zeit11 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2167,9 +2167,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2178,15 +2178,15 @@ namespace ObvoVik
         public void PI_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
             
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
 
                 // Initial Value
@@ -2204,10 +2204,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit12 = timezeit2.Elapsed.TotalSeconds;
+                zeit12 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2249,9 +2249,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2260,15 +2260,15 @@ namespace ObvoVik
         public void SIN_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 200;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -2284,10 +2284,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit13 = timezeit2.Elapsed.TotalSeconds;
+                zeit13 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2329,9 +2329,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2340,15 +2340,15 @@ namespace ObvoVik
         public void TAN_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 200;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -2364,10 +2364,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit14 = timezeit2.Elapsed.TotalSeconds;
+                zeit14 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2409,9 +2409,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2420,15 +2420,15 @@ namespace ObvoVik
         public void COS_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             for (int g = 0; g < rounds; g++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 int cW = 175;
                 System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Silver);
@@ -2444,10 +2444,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit15 = timezeit2.Elapsed.TotalSeconds;
+                zeit15 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2489,9 +2489,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2500,10 +2500,10 @@ namespace ObvoVik
         public void MEM_S_Worker()
         {
             //Uhr zurückstellen
-            timezeit.Reset();
-            timezeit2.Reset();
+            testTime.Reset();
+            methodTime.Reset();
             //Uhr starten
-            timezeit.Start();
+            testTime.Start();
 
             string appendText = "";
             for (int q = 0; q < 500; q++)
@@ -2514,7 +2514,7 @@ namespace ObvoVik
             for (int z = 0; z < memRounds; z++)
             {
                 //Laufzeit wird gemessen
-                timezeit2.Start();
+                methodTime.Start();
 
                 //Wie oft in String speichern
                 int nzahl = 500;
@@ -2526,10 +2526,10 @@ namespace ObvoVik
                 }
 
                 //Stopuhr
-                timezeit2.Stop();
+                methodTime.Stop();
 
                 //Laufzeit aus
-                zeit16 = timezeit2.Elapsed.TotalSeconds;
+                zeit16 = methodTime.Elapsed.TotalSeconds;
 
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
@@ -2571,9 +2571,9 @@ namespace ObvoVik
                 });
             }
             //Stopuhr
-            timezeit.Stop();
+            testTime.Stop();
 
-            SetLabelFromThread(label23, Convert.ToString(timezeit.Elapsed.TotalSeconds));
+            SetLabelFromThread(label23, Convert.ToString(testTime.Elapsed.TotalSeconds));
             //Speicher freigeben
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -2760,9 +2760,9 @@ namespace ObvoVik
                 if (sTARTToolStripMenuItems.Text == "Benchmark")
                 {
                     //Uhr zurückstellen
-                    timezeit3.Reset();
+                    totalTime.Reset();
                     //Uhr starten
-                    timezeit3.Start();
+                    totalTime.Start();
 
                     stopToolStripMenuItem1.Visible = true;
                     label2.Text = "Fast";
@@ -2798,9 +2798,9 @@ namespace ObvoVik
                 if (sTARTToolStripMenuItems.Text == "Benchmark")
                 {
                     //Uhr zurückstellen
-                    timezeit3.Reset();
+                    totalTime.Reset();
                     //Uhr starten
-                    timezeit3.Start();
+                    totalTime.Start();
 
                     stopToolStripMenuItem1.Visible = true;
                     label2.Text = "Standard";
@@ -2836,9 +2836,9 @@ namespace ObvoVik
                 if (sTARTToolStripMenuItems.Text == "Benchmark")
                 {
                     //Uhr zurückstellen
-                    timezeit3.Reset();
+                    totalTime.Reset();
                     //Uhr starten
-                    timezeit3.Start();
+                    totalTime.Start();
 
                     stopToolStripMenuItem1.Visible = true;
                     label2.Text = "Slow";
@@ -2874,9 +2874,9 @@ namespace ObvoVik
                 if (sTARTToolStripMenuItems.Text == "Benchmark")
                 {
                     //Uhr zurückstellen
-                    timezeit3.Reset();
+                    totalTime.Reset();
                     //Uhr starten
-                    timezeit3.Start();
+                    totalTime.Start();
 
                     stopToolStripMenuItem1.Visible = true;
                     label2.Text = "Very Slow";
