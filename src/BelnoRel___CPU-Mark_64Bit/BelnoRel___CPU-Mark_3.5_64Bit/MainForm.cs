@@ -1325,10 +1325,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    CPU1_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    CPU1_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (CPU1_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1398,10 +1398,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    CPU2_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    CPU2_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (CPU2_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1486,10 +1486,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    CACHE_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    CACHE_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (CACHE_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1568,10 +1568,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    PI_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    PI_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (PI_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1648,10 +1648,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    SIN_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    SIN_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (SIN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1728,10 +1728,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    TAN_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    TAN_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (TAN_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1808,10 +1808,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds * ThreadCount);
-                    COS_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds * ThreadCount);
+                    COS_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (COS_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1890,10 +1890,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (memRounds * ThreadCount);
-                    MEM_M_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (memRounds * ThreadCount);
+                    MEM_M_Score.Text = Math.Round(percent, 0) + " %";
                     if (MEM_M_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -1969,10 +1969,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    CPU1_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    CPU1_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (CPU1_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2042,10 +2042,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    CPU2_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    CPU2_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (CPU2_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2130,10 +2130,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    CACHE_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    CACHE_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (CACHE_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2212,10 +2212,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    PI_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    PI_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (PI_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2292,10 +2292,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    SIN_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    SIN_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (SIN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2372,10 +2372,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    TAN_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    TAN_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (TAN_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2452,10 +2452,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (rounds);
-                    COS_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (rounds);
+                    COS_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (COS_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
@@ -2534,10 +2534,10 @@ namespace ObvoVik
 
                 lock (this.thisLock) Invoke((MethodInvoker)delegate
                 {
-                    double gesamt1 = Convert.ToDouble(zahl1.Text) + 1;
-                    SetLabelFromThread(zahl1, Convert.ToString(gesamt1));
-                    double wert1 = (gesamt1 * 100) / (memRounds);
-                    MEM_S_Score.Text = Math.Round(wert1, 0) + " %";
+                    double done = Convert.ToDouble(zahl1.Text) + 1;
+                    SetLabelFromThread(zahl1, Convert.ToString(done));
+                    double percent = (done * 100) / (memRounds);
+                    MEM_S_Score.Text = Math.Round(percent, 0) + " %";
                     if (MEM_S_Score.Text == "100 %" && stopToolStripMenuItem1.Visible == false)
                     {
                         sTARTToolStripMenuItems.Enabled = true;
