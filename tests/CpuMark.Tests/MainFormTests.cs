@@ -125,6 +125,33 @@ namespace CpuMark.Tests
                 Ui.AssertScoresAndSums(form, "0");
             }
         }
+
+        [Test]
+        public void StopBetweenTwoTestsResetsTheForm()
+        {
+            using (var form = Ui.Open())
+            {
+                var menu = Ui.Item(form, "sTARTToolStripMenuItems");
+                var score = form.Controls.Find("CPU1_S_Score", true).Single();
+                string afterStop = null;
+                // Stop as the first test shows its score, before the next test has started any thread
+                score.TextChanged += delegate
+                {
+                    if (afterStop == null && score.Text != "0" && !score.Text.EndsWith(" %"))
+                    {
+                        Ui.Item(form, "stopToolStripMenuItem1").PerformClick();
+                        afterStop = menu.Text;
+                    }
+                };
+                Ui.Item(form, "toolStripMenuItem2").PerformClick();
+
+                Ui.WaitFor(() => afterStop != null, 60);
+                Assert.AreEqual("Wait please...", afterStop);
+                Ui.WaitFor(() => menu.Text == "Benchmark", 60);
+                Assert.IsTrue(menu.Enabled);
+                Ui.AssertScoresAndSums(form, "0");
+            }
+        }
     }
 
     // One Fast run for the whole fixture; NUnit 2.6 runs a fixture's tests by name, so the reset comes last.

@@ -13,6 +13,8 @@ namespace ObvoVik
     {
         // Nur einen Thread laufen lassen
         static Thread hauptThread;
+        // Die Threads des laufenden Tests
+        private Thread[] workers = new Thread[0];
 
         private Stopwatch testTime;
         private Stopwatch methodTime;
@@ -96,6 +98,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -161,6 +164,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -226,6 +230,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -294,6 +299,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -363,6 +369,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -434,6 +441,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -505,6 +513,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -578,6 +587,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -651,6 +661,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -726,6 +737,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -801,6 +813,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -878,6 +891,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -955,6 +969,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -1034,6 +1049,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -1113,6 +1129,7 @@ namespace ObvoVik
                 int CountThreads = 1;
                 // Thread-Array
                 Thread[] arr = new Thread[CountThreads];
+                workers = arr;
                 // Threads erstellen
                 for (int a = 0; a < CountThreads; a++)
                 {
@@ -1195,6 +1212,7 @@ namespace ObvoVik
                     int CountThreads = ThreadCount;
                     // Thread-Array
                     Thread[] arr = new Thread[CountThreads];
+                    workers = arr;
                     // Threads erstellen
                     for (int a = 0; a < CountThreads; a++)
                     {
@@ -2909,9 +2927,24 @@ namespace ObvoVik
         {
             try
             {
-                hauptThread.Abort();
+                Thread stopped = hauptThread;
+                stopped.Abort();
                 stopToolStripMenuItem1.Visible = false;
                 sTARTToolStripMenuItems.Text = "Wait please...";
+                //Nach dem Ende der Threads zurücksetzen, falls keiner bei 100 % die Form zurückgesetzt hat
+                new Thread(delegate ()
+                {
+                    if (stopped.IsAlive) stopped.Join();
+                    foreach (Thread worker in workers)
+                        if (worker != null && worker.IsAlive) worker.Join();
+                    if (sTARTToolStripMenuItems.Text == "Wait please...")
+                        Invoke((MethodInvoker)delegate
+                        {
+                            sTARTToolStripMenuItems.Text = "Reset";
+                            sTARTToolStripMenuItems_Click_1(this, EventArgs.Empty);
+                            sTARTToolStripMenuItems.Enabled = true;
+                        });
+                }).Start();
             }
             catch
             {
