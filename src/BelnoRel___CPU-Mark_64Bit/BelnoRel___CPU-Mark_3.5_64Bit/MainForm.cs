@@ -2602,17 +2602,21 @@ namespace ObvoVik
         {
             try
             {
-                Bitmap bm = new Bitmap(this.Width, this.Height);
-                this.DrawToBitmap(bm, new Rectangle(0, 0, this.Width, this.Height));
-
-                SaveFileDialog xDialog = new SaveFileDialog();
-                xDialog.Filter = "PNG (*.png*) |*.png";
-
-                if (xDialog.ShowDialog() == DialogResult.OK)
+                using (Bitmap bm = new Bitmap(this.Width, this.Height))
                 {
-                    bm.Save(xDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                    this.DrawToBitmap(bm, new Rectangle(0, 0, this.Width, this.Height));
 
-                    MessageBox.Show("Screenshot wurde erfolgreich gespeichert!");
+                    using (SaveFileDialog xDialog = new SaveFileDialog())
+                    {
+                        xDialog.Filter = "PNG (*.png*) |*.png";
+
+                        if (xDialog.ShowDialog() == DialogResult.OK)
+                        {
+                            bm.Save(xDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+
+                            MessageBox.Show("Screenshot wurde erfolgreich gespeichert!");
+                        }
+                    }
                 }
             }
             catch
