@@ -1,6 +1,7 @@
 // Stand-in for WMI (the framework's System.Management) where it is not built on Windows:
 // it answers the two queries that MainForm asks, from this machine (os-release, the kernel's CPU topology).
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 
@@ -20,7 +21,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementBaseObject
+    public class ManagementBaseObject : Component
     {
         private readonly Dictionary<string, object> properties;
 
@@ -35,7 +36,15 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectSearcher
+    // the objects of one query, held in memory: nothing to release
+    public class ManagementObjectCollection : List<ManagementBaseObject>, IDisposable
+    {
+        public void Dispose()
+        {
+        }
+    }
+
+    public class ManagementObjectSearcher : Component
     {
         private readonly ObjectQuery query;
 
@@ -45,7 +54,7 @@ namespace System.Management
         }
 
         // "select * from <class>": one object of that class
-        public IEnumerable<ManagementBaseObject> Get()
+        public ManagementObjectCollection Get()
         {
             string wmiClass = query.QueryString.Trim().Split(' ').Last();
             var properties = new Dictionary<string, object>();
@@ -69,7 +78,7 @@ namespace System.Management
             {
                 throw new NotSupportedException("This stand-in for WMI does not know the class " + wmiClass);
             }
-            return new[] { new ManagementBaseObject(properties) };
+            return new ManagementObjectCollection { new ManagementBaseObject(properties) };
         }
 
         private static string OsReleaseValue(string name)

@@ -2678,13 +2678,16 @@ namespace ObvoVik
         {
             try
             {
-                var searcher = new ManagementObjectSearcher(
+                using (var searcher = new ManagementObjectSearcher(
                    new ManagementScope(),
-                   new ObjectQuery("select * from Win32_OperatingSystem"));
-                var infos = searcher.Get();
-                foreach (var info in infos)
+                   new ObjectQuery("select * from Win32_OperatingSystem")))
+                using (var infos = searcher.Get())
                 {
-                    return info["Caption"].ToString();
+                    foreach (var info in infos)
+                    {
+                        using (info)
+                            return info["Caption"].ToString();
+                    }
                 }
                 return null;
             }
@@ -2698,13 +2701,16 @@ namespace ObvoVik
         {
             try
             {
-                var searcher = new ManagementObjectSearcher(
+                using (var searcher = new ManagementObjectSearcher(
                    new ManagementScope(),
-                   new ObjectQuery("select * from Win32_OperatingSystem"));
-                var infos = searcher.Get();
-                foreach (var info in infos)
+                   new ObjectQuery("select * from Win32_OperatingSystem")))
+                using (var infos = searcher.Get())
                 {
-                    return info["OSArchitecture"].ToString();
+                    foreach (var info in infos)
+                    {
+                        using (info)
+                            return info["OSArchitecture"].ToString();
+                    }
                 }
                 return null;
             }
@@ -2718,13 +2724,16 @@ namespace ObvoVik
         {
             try
             {
-                var searcher = new ManagementObjectSearcher(
+                using (var searcher = new ManagementObjectSearcher(
                    new ManagementScope(),
-                   new ObjectQuery("select * from Win32_Processor"));
-                var infos = searcher.Get();
-                foreach (var info in infos)
+                   new ObjectQuery("select * from Win32_Processor")))
+                using (var infos = searcher.Get())
                 {
-                    return info["NumberOfCores"].ToString();
+                    foreach (var info in infos)
+                    {
+                        using (info)
+                            return info["NumberOfCores"].ToString();
+                    }
                 }
                 return null;
             }
@@ -2738,13 +2747,16 @@ namespace ObvoVik
         {
             try
             {
-                var searcher = new ManagementObjectSearcher(
+                using (var searcher = new ManagementObjectSearcher(
                    new ManagementScope(),
-                   new ObjectQuery("select * from Win32_Processor"));
-                var infos = searcher.Get();
-                foreach (var info in infos)
+                   new ObjectQuery("select * from Win32_Processor")))
+                using (var infos = searcher.Get())
                 {
-                    return info["NumberOfLogicalProcessors"].ToString();
+                    foreach (var info in infos)
+                    {
+                        using (info)
+                            return info["NumberOfLogicalProcessors"].ToString();
+                    }
                 }
                 return null;
             }
