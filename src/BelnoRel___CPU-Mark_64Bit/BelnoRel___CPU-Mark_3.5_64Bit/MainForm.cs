@@ -2780,6 +2780,7 @@ namespace ObvoVik
             textBox2.Text = name;
             string speed = key.GetValue("~MHz").ToString();
             textBox5.Text = speed + " Mhz";
+            key.Close();
             //Prüfe CPUCores
             textBox3.Text = Cores();
             //Prüfe CPUThreads
